@@ -6,6 +6,7 @@ namespace AsteroDefender
         {
             using (Game1 game = new Game1())
             {
+                new VirtualGamePad(game);
                 game.Run();
             }
         }
