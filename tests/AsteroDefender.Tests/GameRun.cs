@@ -5,6 +5,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -30,8 +31,10 @@ namespace AsteroDefender.Tests
         [DllImport("libSDL2-2.0.so.0")]
         static extern bool SDL_SetHint(string name, string value);
 
-        public static void play(Func<GameRun, IEnumerable<int>> steps, bool endsByItself = false)
+        // bought: the test's own call sets the game as the full game, for this run only.
+        public static void play(Func<GameRun, IEnumerable<int>> steps, bool bought = false, bool endsByItself = false)
         {
+            // MonoGame remembers that a disposed game shut OpenAL down: let this one start it again.
             FieldInfo audio = typeof(SoundEffect).GetField("_systemState", BindingFlags.NonPublic | BindingFlags.Static);
             audio.SetValue(null, Enum.ToObject(audio.FieldType, 0));
             // A second game in one process crashes in Mesa's GLX once SDL has quit, and in stale GL
@@ -41,15 +44,23 @@ namespace AsteroDefender.Tests
             SDL_SetHint("SDL_VIDEO_X11_FORCE_EGL", "1");
             NativeLibrary.Load("libGL.so.1");
             NativeLibrary.Load("libEGL.so.1");
-            using (Game1 game = new Game1())
+            Guide.IsTrialMode = !bought;
+            try
             {
-                game.IsFixedTimeStep = false;
-                GameRun run = new GameRun(game);
-                run.pad = new VirtualGamePad(game);
-                run.script = steps(run).GetEnumerator();
-                game.Components.Add(run);
-                game.Run();
-                Assert.Equal(!endsByItself, run.finished);
+                using (Game1 game = new Game1())
+                {
+                    game.IsFixedTimeStep = false;
+                    GameRun run = new GameRun(game);
+                    run.pad = new VirtualGamePad(game);
+                    run.script = steps(run).GetEnumerator();
+                    game.Components.Add(run);
+                    game.Run();
+                    Assert.Equal(!endsByItself, run.finished);
+                }
+            }
+            finally
+            {
+                Guide.IsTrialMode = true;
             }
         }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Audio;
-using Microsoft.Xna.Framework.GamerServices;
 using Xunit;
 
 namespace AsteroDefender.Tests
@@ -74,7 +73,7 @@ namespace AsteroDefender.Tests
         [Fact]
         public void QuitGameEndsTheProgram()
         {
-            GameRun.play(quit, true);
+            GameRun.play(quit, endsByItself: true);
         }
 
         IEnumerable<int> quit(GameRun run)
@@ -119,15 +118,7 @@ namespace AsteroDefender.Tests
         [Fact]
         public void BoughtOnePlayerMenuStartsAsteroidEscapeAndDropPod()
         {
-            Guide.IsTrialMode = false;
-            try
-            {
-                GameRun.play(boughtMenu);
-            }
-            finally
-            {
-                Guide.IsTrialMode = true;
-            }
+            GameRun.play(boughtMenu, true);
         }
 
         IEnumerable<int> boughtMenu(GameRun run)
