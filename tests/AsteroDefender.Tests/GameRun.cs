@@ -92,12 +92,12 @@ namespace AsteroDefender.Tests
             return 6;
         }
 
-        // Holds a stick axis (Y: -32768 up, 32767 down) for some frames, then centres it.
-        public int tilt(int axis, short value, int frames = 3)
+        // Holds a stick axis (Y: -32768 up, 32767 down) for three frames, then centres it.
+        public int tilt(int axis, short value)
         {
             pad.setAxis(axis, value);
             releases.Add(() => pad.setAxis(axis, 0));
-            return frames + 3;
+            return 6;
         }
 
         // From the logo through the title menu to a one-player item: 1 Waves, 2 Asteroid Escape, 3 Drop Pod, 4 Main Menu.
