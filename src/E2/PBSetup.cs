@@ -310,6 +310,7 @@ namespace E2
             // 
             // cb_numCables
             // 
+            this.cb_numCables.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cb_numCables.FormattingEnabled = true;
             this.cb_numCables.Location = new System.Drawing.Point(37, 38);
             this.cb_numCables.Name = "cb_numCables";

@@ -42,6 +42,22 @@ namespace E2.Tests
             raise(control<Button>(setup, button), typeof(Button), "OnClick");
         }
 
+        // A key typed into a control, as the keyboard sends it: key down, the character, key up.
+        static void type(Control target, char key)
+        {
+            Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            foreach (MethodInfo send in xplatUI.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static))
+            {
+                if (send.Name == "SendMessage" && send.GetParameters().Length == 4)
+                {
+                    Type msg = send.GetParameters()[1].ParameterType;
+                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, IntPtr.Zero });
+                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x102), (IntPtr)key, IntPtr.Zero });
+                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x101), (IntPtr)key, IntPtr.Zero });
+                }
+            }
+        }
+
         // Clicks Apply; a message box that it shows is closed by a timer, and its text returned.
         static string apply(PBSetup setup)
         {
@@ -109,6 +125,19 @@ namespace E2.Tests
                 Assert.Equal(new[] { 25, 24, 3, 2 }, new[] { setup.myPlugboard.route[0], setup.myPlugboard.route[1], setup.myPlugboard.route[2], setup.myPlugboard.route[3] });
                 Assert.Equal(0, setup.myPlugboard.route[25]);
                 Assert.Equal(4, setup.myPlugboard.route[4]);
+            }
+        }
+
+        [Fact]
+        public void ApplyWritesACableCountTypedIntoTheCountBox()
+        {
+            using (PBSetup setup = open())
+            {
+                type(control<ComboBox>(setup, "cb_numCables"), '0');
+                Assert.False(setup.myCableGBs[0].Enabled);
+                Assert.Null(apply(setup));
+                Assert.Equal(0, setup.myPlugboard.num_cables);
+                Assert.Equal(0, setup.myPlugboard.route[0]);
             }
         }
 
