@@ -46,15 +46,12 @@ namespace E2.Tests
         static void type(Control target, char key)
         {
             Type xplatUI = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
-            foreach (MethodInfo send in xplatUI.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static))
+            MethodInfo send = Array.Find(xplatUI.GetMethods(BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Static),
+                m => m.Name == "SendMessage" && m.GetParameters().Length == 4);
+            Type msg = send.GetParameters()[1].ParameterType;
+            foreach (int message in new[] { 0x100, 0x102, 0x101 })
             {
-                if (send.Name == "SendMessage" && send.GetParameters().Length == 4)
-                {
-                    Type msg = send.GetParameters()[1].ParameterType;
-                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x100), (IntPtr)key, IntPtr.Zero });
-                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x102), (IntPtr)key, IntPtr.Zero });
-                    send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, 0x101), (IntPtr)key, IntPtr.Zero });
-                }
+                send.Invoke(null, new object[] { target.Handle, Enum.ToObject(msg, message), (IntPtr)key, IntPtr.Zero });
             }
         }
 
