@@ -568,9 +568,9 @@ namespace AsteroDefender
                 DropPod.position = new Vector2(MathHelper.Lerp(viewportRect.Height * MinPodWidth, viewportRect.Height * MaxPodWidth, (float)random.NextDouble()), viewportRect.Top);
                 DropPod.velocity = new Vector2(0, MathHelper.Lerp(-MinPodSpeed, -MaxPodSpeed, (float)random.NextDouble()));
             }
-            Rectangle EnemyBlackShipRec = new Rectangle((int)DropPod.position.X, (int)DropPod.position.Y, DropPod.sprite.Width, DropPod.sprite.Height);
+            Rectangle DropPodRec = new Rectangle((int)DropPod.position.X, (int)DropPod.position.Y, DropPod.sprite.Width, DropPod.sprite.Height);
             Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X, (int)PlayerOneShip.position.Y, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height); 
-            if(PlayerRec.Intersects(EnemyBlackShipRec))
+            if(PlayerRec.Intersects(DropPodRec))
             {
                 DropPod.alive = false;
                 podScore++;
@@ -700,9 +700,9 @@ namespace AsteroDefender
                 LargeAsteroid.position = new Vector2(viewportRect.Right - 100, MathHelper.Lerp(viewportRect.Height * MinEnemyHigh, viewportRect.Height * EnemyHigh, (float)random.NextDouble()));
                 LargeAsteroid.velocity = new Vector2(MathHelper.Lerp(-MinBigAsteroidSpeed, -MaxBigAsteroidSpeed, (float)random.NextDouble()), 0);
             }
-            Rectangle EnemyBlackShipRec = new Rectangle((int)LargeAsteroid.position.X - 30, (int)LargeAsteroid.position.Y, LargeAsteroid.sprite.Width - 30, LargeAsteroid.sprite.Height - 30);
+            Rectangle LargeAsteroidRec = new Rectangle((int)LargeAsteroid.position.X - 30, (int)LargeAsteroid.position.Y, LargeAsteroid.sprite.Width - 30, LargeAsteroid.sprite.Height - 30);
             Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X - 30, (int)PlayerOneShip.position.Y - 50, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
-            if (PlayerRec.Intersects(EnemyBlackShipRec))
+            if (PlayerRec.Intersects(LargeAsteroidRec))
             {
                 LargeAsteroid.alive = false;
                 PlayerOneShield--;
@@ -712,13 +712,13 @@ namespace AsteroDefender
                 }
             }
 
-            foreach (GameObject AstroidAttack in FastEnemyShip)
+            foreach (GameObject FastEnemy in FastEnemyShip)
             {
-                Rectangle FastEnemyRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle FastEnemyRec = new Rectangle((int)FastEnemy.position.X, (int)FastEnemy.position.Y, FastEnemy.sprite.Width, FastEnemy.sprite.Height);
 
-                if (EnemyBlackShipRec.Intersects(FastEnemyRec))
+                if (LargeAsteroidRec.Intersects(FastEnemyRec))
                 {
-                    AstroidAttack.alive = false;
+                    FastEnemy.alive = false;
 
 
                     break;
@@ -727,13 +727,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject AstroidAttack in BlackEnemyShip)
+            foreach (GameObject BlackEnemy in BlackEnemyShip)
             {
-                Rectangle BlackEnemyRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle BlackEnemyRec = new Rectangle((int)BlackEnemy.position.X, (int)BlackEnemy.position.Y, BlackEnemy.sprite.Width, BlackEnemy.sprite.Height);
 
-                if (EnemyBlackShipRec.Intersects(BlackEnemyRec))
+                if (LargeAsteroidRec.Intersects(BlackEnemyRec))
                 {
-                    AstroidAttack.alive = false;
+                    BlackEnemy.alive = false;
 
 
                     break;
@@ -743,13 +743,13 @@ namespace AsteroDefender
 
             }
 
-            foreach (GameObject AstroidAttack in BlackEnemyShipLeftSide)
+            foreach (GameObject BlackEnemyLeft in BlackEnemyShipLeftSide)
             {
-                Rectangle BlackEnemyLeftRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle BlackEnemyLeftRec = new Rectangle((int)BlackEnemyLeft.position.X, (int)BlackEnemyLeft.position.Y, BlackEnemyLeft.sprite.Width, BlackEnemyLeft.sprite.Height);
 
-                if (EnemyBlackShipRec.Intersects(BlackEnemyLeftRec))
+                if (LargeAsteroidRec.Intersects(BlackEnemyLeftRec))
                 {
-                    AstroidAttack.alive = false;
+                    BlackEnemyLeft.alive = false;
 
 
                     break;
@@ -758,13 +758,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject AstroidAttack in LotsGreenSlowShip)
+            foreach (GameObject LotsGreenSlowShipEnemy in LotsGreenSlowShip)
             {
-                Rectangle LotsGreenShipRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle LotsGreenShipRec = new Rectangle((int)LotsGreenSlowShipEnemy.position.X, (int)LotsGreenSlowShipEnemy.position.Y, LotsGreenSlowShipEnemy.sprite.Width, LotsGreenSlowShipEnemy.sprite.Height);
 
-                if (EnemyBlackShipRec.Intersects(LotsGreenShipRec))
+                if (LargeAsteroidRec.Intersects(LotsGreenShipRec))
                 {
-                    AstroidAttack.alive = false;
+                    LotsGreenSlowShipEnemy.alive = false;
 
 
                     break;
@@ -774,22 +774,22 @@ namespace AsteroDefender
 
             }
             Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-            if (EnemyBlackShipRec.Intersects(FollowerShipRec))
+            if (LargeAsteroidRec.Intersects(FollowerShipRec))
             {
                 FollowerShips.alive = false;
             }
             Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-            if (EnemyBlackShipRec.Intersects(FollowerShipLeftRec))
+            if (LargeAsteroidRec.Intersects(FollowerShipLeftRec))
             {
                 FollowerShipsLeft.alive = false;
             }
             Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-            if (EnemyBlackShipRec.Intersects(FollowerShipTopRec))
+            if (LargeAsteroidRec.Intersects(FollowerShipTopRec))
             {
                 FollowerShipsTop.alive = false;
             }
             Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-            if (EnemyBlackShipRec.Intersects(FollowerShipBottomRec))
+            if (LargeAsteroidRec.Intersects(FollowerShipBottomRec))
             {
                 FollowerShipsBottom.alive = false;
             }
@@ -817,9 +817,9 @@ namespace AsteroDefender
             foreach (GameObject AstroidAttack in MediumAsteroids)
             {
 
-                Rectangle EnemyBlackShipRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle MediumAsteroidRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X - 30, (int)PlayerOneShip.position.Y - 50, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height); 
-                if(PlayerRec.Intersects(EnemyBlackShipRec))
+                if(PlayerRec.Intersects(MediumAsteroidRec))
                 {
                     AstroidAttack.alive = false;
                     PlayerOneShield--;
@@ -834,7 +834,7 @@ namespace AsteroDefender
                     {
                             Rectangle FastEnemyRec = new Rectangle((int)FastEnemy.position.X, (int)FastEnemy.position.Y, FastEnemy.sprite.Width, FastEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(FastEnemyRec))
+                        if (MediumAsteroidRec.Intersects(FastEnemyRec))
                             {
                                 FastEnemy.alive = false;
 
@@ -849,7 +849,7 @@ namespace AsteroDefender
                     {
                             Rectangle BlackEnemyRec = new Rectangle((int)BlackEnemy.position.X, (int)BlackEnemy.position.Y, BlackEnemy.sprite.Width, BlackEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(BlackEnemyRec))
+                        if (MediumAsteroidRec.Intersects(BlackEnemyRec))
                             {
                                 BlackEnemy.alive = false;
 
@@ -864,7 +864,7 @@ namespace AsteroDefender
                     {
                             Rectangle BlackEnemyLeftRec = new Rectangle((int)BlackEnemyLeft.position.X, (int)BlackEnemyLeft.position.Y, BlackEnemyLeft.sprite.Width, BlackEnemyLeft.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(BlackEnemyLeftRec))
+                        if (MediumAsteroidRec.Intersects(BlackEnemyLeftRec))
                             {
                                 BlackEnemyLeft.alive = false;
 
@@ -879,7 +879,7 @@ namespace AsteroDefender
                     {
                             Rectangle LotsGreenShipRec = new Rectangle((int)LotsGreenSlowShipEnemy.position.X, (int)LotsGreenSlowShipEnemy.position.Y, LotsGreenSlowShipEnemy.sprite.Width, LotsGreenSlowShipEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(LotsGreenShipRec))
+                        if (MediumAsteroidRec.Intersects(LotsGreenShipRec))
                             {
                                 LotsGreenSlowShipEnemy.alive = false;
 
@@ -890,22 +890,22 @@ namespace AsteroDefender
                         
                     }
                     Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipRec))
                     {
                         FollowerShips.alive = false;
                     }
                     Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipLeftRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipLeftRec))
                     {
                         FollowerShipsLeft.alive = false;
                     }
                     Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipTopRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipTopRec))
                     {
                         FollowerShipsTop.alive = false;
                     }
                     Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipBottomRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipBottomRec))
                     {
                         FollowerShipsBottom.alive = false;
                     }
@@ -934,9 +934,9 @@ namespace AsteroDefender
             foreach (GameObject AstroidAttack in MediumAsteroidsRed)
             {
 
-                Rectangle EnemyBlackShipRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle MediumAsteroidRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X - 30, (int)PlayerOneShip.position.Y - 50, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
-                if (PlayerRec.Intersects(EnemyBlackShipRec))
+                if (PlayerRec.Intersects(MediumAsteroidRec))
                 {
                     AstroidAttack.alive = false;
                     PlayerOneShield--;
@@ -951,7 +951,7 @@ namespace AsteroDefender
                     {
                             Rectangle FastEnemyRec = new Rectangle((int)FastEnemy.position.X, (int)FastEnemy.position.Y, FastEnemy.sprite.Width, FastEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(FastEnemyRec))
+                        if (MediumAsteroidRec.Intersects(FastEnemyRec))
                             {
                                 FastEnemy.alive = false;
 
@@ -966,7 +966,7 @@ namespace AsteroDefender
                     {
                             Rectangle BlackEnemyRec = new Rectangle((int)BlackEnemy.position.X, (int)BlackEnemy.position.Y, BlackEnemy.sprite.Width, BlackEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(BlackEnemyRec))
+                        if (MediumAsteroidRec.Intersects(BlackEnemyRec))
                             {
                                 BlackEnemy.alive = false;
 
@@ -981,7 +981,7 @@ namespace AsteroDefender
                     {
                             Rectangle BlackEnemyLeftRec = new Rectangle((int)BlackEnemyLeft.position.X, (int)BlackEnemyLeft.position.Y, BlackEnemyLeft.sprite.Width, BlackEnemyLeft.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(BlackEnemyLeftRec))
+                        if (MediumAsteroidRec.Intersects(BlackEnemyLeftRec))
                             {
                                 BlackEnemyLeft.alive = false;
 
@@ -996,7 +996,7 @@ namespace AsteroDefender
                     {
                             Rectangle LotsGreenShipRec = new Rectangle((int)LotsGreenSlowShipEnemy.position.X, (int)LotsGreenSlowShipEnemy.position.Y, LotsGreenSlowShipEnemy.sprite.Width, LotsGreenSlowShipEnemy.sprite.Height);
 
-                        if (EnemyBlackShipRec.Intersects(LotsGreenShipRec))
+                        if (MediumAsteroidRec.Intersects(LotsGreenShipRec))
                             {
                                 LotsGreenSlowShipEnemy.alive = false;
 
@@ -1007,22 +1007,22 @@ namespace AsteroDefender
                         
                     }
                     Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipRec))
                     {
                         FollowerShips.alive = false;
                     }
                     Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipLeftRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipLeftRec))
                     {
                         FollowerShipsLeft.alive = false;
                     }
                     Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipTopRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipTopRec))
                     {
                         FollowerShipsTop.alive = false;
                     }
                     Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                    if (EnemyBlackShipRec.Intersects(FollowerShipBottomRec))
+                    if (MediumAsteroidRec.Intersects(FollowerShipBottomRec))
                     {
                         FollowerShipsBottom.alive = false;
                     }
@@ -1462,13 +1462,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject AstroidAttack in BlackEnemyShipLeftSide)
+            foreach (GameObject enemy in BlackEnemyShipLeftSide)
             {
-                Rectangle EnemyBlackShipLeftRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle EnemyBlackShipLeftRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X, (int)PlayerOneShip.position.Y, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
                 if (PlayerRec.Intersects(EnemyBlackShipLeftRec))
                 {
-                    AstroidAttack.alive = false;
+                    enemy.alive = false;
                     PlayerOneShield--;
                     if (PlayerOneShield < 0)
                     {
@@ -1659,13 +1659,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject LotsGreenAstroidAttack in LotsGreenSlowShip)
+            foreach (GameObject enemy in LotsGreenSlowShip)
             {
-                Rectangle EnemyBlackShipLeftRec = new Rectangle((int)LotsGreenAstroidAttack.position.X, (int)LotsGreenAstroidAttack.position.Y, LotsGreenAstroidAttack.sprite.Width, LotsGreenAstroidAttack.sprite.Height);
+                Rectangle LotsGreenShipRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X, (int)PlayerOneShip.position.Y, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
-                if (PlayerRec.Intersects(EnemyBlackShipLeftRec))
+                if (PlayerRec.Intersects(LotsGreenShipRec))
                 {
-                    LotsGreenAstroidAttack.alive = false;
+                    enemy.alive = false;
                     PlayerOneShield--;
                     if (PlayerOneShield < 0)
                     {
@@ -1698,13 +1698,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject AstroidAttack in BlackEnemyShip)
+            foreach (GameObject enemy in BlackEnemyShip)
             {
-                Rectangle EnemyBlackShipLeftRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle BlackEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X, (int)PlayerOneShip.position.Y, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
-                if (PlayerRec.Intersects(EnemyBlackShipLeftRec))
+                if (PlayerRec.Intersects(BlackEnemyRec))
                 {
-                    AstroidAttack.alive = false;
+                    enemy.alive = false;
                     PlayerOneShield--;
                     if (PlayerOneShield < 0)
                     {
@@ -1737,13 +1737,13 @@ namespace AsteroDefender
                 }
 
             }
-            foreach (GameObject AstroidAttack in FastEnemyShip)
+            foreach (GameObject enemy in FastEnemyShip)
             {
-                Rectangle EnemyBlackShipLeftRec = new Rectangle((int)AstroidAttack.position.X, (int)AstroidAttack.position.Y, AstroidAttack.sprite.Width, AstroidAttack.sprite.Height);
+                Rectangle FastEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
                 Rectangle PlayerRec = new Rectangle((int)PlayerOneShip.position.X, (int)PlayerOneShip.position.Y, PlayerOneShip.sprite.Width, PlayerOneShip.sprite.Height);
-                if (PlayerRec.Intersects(EnemyBlackShipLeftRec))
+                if (PlayerRec.Intersects(FastEnemyRec))
                 {
-                    AstroidAttack.alive = false;
+                    enemy.alive = false;
                     PlayerOneShield--;
                     if (PlayerOneShield < 0)
                     {
@@ -1860,8 +1860,8 @@ namespace AsteroDefender
                 Rectangle PlayerOneShieldRec = new Rectangle((int)PlayerOneShieldObject.position.X, (int)PlayerOneShieldObject.position.Y, PlayerOneShieldObject.sprite.Width, PlayerOneShieldObject.sprite.Height);
                 foreach (GameObject enemy in FastEnemyShip)
                 {
-                    Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(PowerUpShotEnemyRec))
+                    Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
+                    if (PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 3;
@@ -1870,8 +1870,8 @@ namespace AsteroDefender
                 }
                 foreach (GameObject enemy in BlackEnemyShip)
                 {
-                    Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(PowerUpShotEnemyRec))
+                    Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
+                    if (PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1881,8 +1881,8 @@ namespace AsteroDefender
                 }
                 foreach (GameObject enemy in BlackEnemyShipLeftSide)
                 {
-                    Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(PowerUpShotEnemyRec))
+                    Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
+                    if (PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1892,8 +1892,8 @@ namespace AsteroDefender
                 }
                 foreach (GameObject enemy in LotsGreenSlowShip)
                 {
-                    Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(PowerUpShotEnemyRec))
+                    Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
+                    if (PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1902,29 +1902,29 @@ namespace AsteroDefender
 
                     }
                 }
-                Rectangle PowerUpShotFollowerShipsRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(PowerUpShotFollowerShipsRec))
+                Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
+                if (PlayerOneShieldRec.Intersects(FollowerShipRec))
                 {
                     FollowerShips.alive = false;
                     Score += 1;
 
                 }
-                Rectangle PowerUpShotFollowerShipsLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(PowerUpShotFollowerShipsLeftRec))
+                Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
+                if (PlayerOneShieldRec.Intersects(FollowerShipLeftRec))
                 {
                     FollowerShipsLeft.alive = false;
                     Score += 1;
 
                 }
-                Rectangle PowerUpShotFollowerShipsTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(PowerUpShotFollowerShipsTopRec))
+                Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
+                if (PlayerOneShieldRec.Intersects(FollowerShipTopRec))
                 {
                     FollowerShipsTop.alive = false;
                     Score += 1;
 
                 }
-                Rectangle PowerUpShotFollowerShipsBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(PowerUpShotFollowerShipsBottomRec))
+                Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
+                if (PlayerOneShieldRec.Intersects(FollowerShipBottomRec))
                 {
                     FollowerShipsBottom.alive = false;
                     Score += 1;
