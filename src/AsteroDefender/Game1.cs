@@ -1511,7 +1511,7 @@ namespace AsteroDefender
         public void updateFollowerShipsLeft()
         {
 
-            double Theta = getAngle(FollowerShipsLeft.position, PlayerOneShip.position);
+            getAngle(FollowerShipsLeft.position, PlayerOneShip.position);
             if (FollowerShipsLeft.alive)
             {
                 FollowerShipsLeft.velocity = new Vector2((float)Math.Cos(FollowerShipsLeft.rotation), (float)Math.Sin(FollowerShipsLeft.rotation)) * FollowShipSpeed;
@@ -1541,7 +1541,7 @@ namespace AsteroDefender
         public void updateFollowerShipsBottom()
         {
 
-            double Theta = getAngle(FollowerShipsBottom.position, PlayerOneShip.position);
+            getAngle(FollowerShipsBottom.position, PlayerOneShip.position);
             if (FollowerShipsBottom.alive)
             {
                 FollowerShipsBottom.velocity = new Vector2((float)Math.Cos(FollowerShipsBottom.rotation), (float)Math.Sin(FollowerShipsBottom.rotation)) * FollowShipSpeed;
@@ -1574,7 +1574,7 @@ namespace AsteroDefender
         public void updateFollowerShipsTop()
         {
 
-            double Theta = getAngle(FollowerShipsTop.position, PlayerOneShip.position);
+            getAngle(FollowerShipsTop.position, PlayerOneShip.position);
             if (FollowerShipsTop.alive)
             {
                 FollowerShipsTop.velocity = new Vector2((float)Math.Cos(FollowerShipsTop.rotation), (float)Math.Sin(FollowerShipsTop.rotation)) * FollowShipSpeed;
@@ -1607,7 +1607,7 @@ namespace AsteroDefender
         public void updateFollowerShips()
         {
 
-            double Theta = getAngle(FollowerShips.position, PlayerOneShip.position);
+            getAngle(FollowerShips.position, PlayerOneShip.position);
             if (FollowerShips.alive)
             {
                 FollowerShips.velocity = new Vector2((float)Math.Cos(FollowerShips.rotation), (float)Math.Sin(FollowerShips.rotation)) * FollowShipSpeed;
