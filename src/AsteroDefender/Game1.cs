@@ -1586,7 +1586,7 @@ namespace AsteroDefender
             else
             {
                 FollowerShipsTop.alive = true;
-                FollowerShipsTop.position = new Vector2(viewportRect.Top, MathHelper.Lerp(viewportRect.Height * MinPodWidth, viewportRect.Height * 2f, (float)random.NextDouble()));
+                FollowerShipsTop.position = new Vector2(viewportRect.Top, MathHelper.Lerp(viewportRect.Height * MinPodWidth, viewportRect.Height * MaxPodWidth, (float)random.NextDouble()));
                 FollowerShipsTop.velocity = new Vector2((float)Math.Cos(FollowerShipsTop.rotation), (float)Math.Sin(FollowerShipsTop.rotation)) * FollowShipSpeed;            
             }
             Rectangle FollowerShiptopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
