@@ -108,7 +108,7 @@ namespace E2
                     rightCables[k].Items.Add(kb);
                     rightCables[k].DropDownStyle = ComboBoxStyle.DropDownList;
                 }
-                inUse[(int)kb - 'A'] = false;
+                inUse[kb - 'A'] = false;
             }
             j = 0;
 
