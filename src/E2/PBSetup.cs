@@ -75,7 +75,7 @@ namespace E2
         public PBSetup()
         {
             InitializeComponent();
-            for (int i = 0; i < 13; i++)
+            for (int i = 0; i <= 13; i++)
             {
                 cb_numCables.Items.Add(i);
             }

@@ -105,6 +105,8 @@ namespace E2.Tests
                     Assert.Equal(i < 5, setup.myCableGBs[i].Enabled);
                 }
                 Assert.Equal(60 * 5 + 225, setup.Height);
+                control<ComboBox>(setup, "cb_numCables").SelectedIndex = 13;
+                Assert.True(setup.myCableGBs[12].Enabled);
             }
         }
 
