@@ -2438,7 +2438,8 @@ namespace AsteroDefender
             gamePadButtons = gamePadState.Buttons;
             if (gamePadButtons.Start == ButtonState.Pressed)
                 GameStart = 2;
-            LoadContent();
+            if (GameStart == 2)
+                LoadContent();
         }
         protected override void Draw(GameTime gameTime)
         {

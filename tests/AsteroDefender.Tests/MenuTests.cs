@@ -18,6 +18,9 @@ namespace AsteroDefender.Tests
         IEnumerable<int> logo(GameRun run)
         {
             yield return 5;
+            SoundEffectInstance waiting = run.get<SoundEffectInstance>("MenuBackgroundMusicInstance");
+            yield return 1;
+            Assert.Same(waiting, run.get<SoundEffectInstance>("MenuBackgroundMusicInstance"));
             yield return run.press(VirtualGamePad.Start);
             Assert.Equal(2, run.get<int>("GameStart"));
             SoundEffectInstance music = run.get<SoundEffectInstance>("MenuBackgroundMusicInstance");
