@@ -1861,7 +1861,7 @@ namespace AsteroDefender
                 foreach (GameObject enemy in FastEnemyShip)
                 {
                     Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(EnemyRec))
+                    if (enemy.alive && PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 3;
@@ -1871,7 +1871,7 @@ namespace AsteroDefender
                 foreach (GameObject enemy in BlackEnemyShip)
                 {
                     Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(EnemyRec))
+                    if (enemy.alive && PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1882,7 +1882,7 @@ namespace AsteroDefender
                 foreach (GameObject enemy in BlackEnemyShipLeftSide)
                 {
                     Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(EnemyRec))
+                    if (enemy.alive && PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1893,7 +1893,7 @@ namespace AsteroDefender
                 foreach (GameObject enemy in LotsGreenSlowShip)
                 {
                     Rectangle EnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (PlayerOneShieldRec.Intersects(EnemyRec))
+                    if (enemy.alive && PlayerOneShieldRec.Intersects(EnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1903,28 +1903,28 @@ namespace AsteroDefender
                     }
                 }
                 Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(FollowerShipRec))
+                if (FollowerShips.alive && PlayerOneShieldRec.Intersects(FollowerShipRec))
                 {
                     FollowerShips.alive = false;
                     Score += 1;
 
                 }
                 Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(FollowerShipLeftRec))
+                if (FollowerShipsLeft.alive && PlayerOneShieldRec.Intersects(FollowerShipLeftRec))
                 {
                     FollowerShipsLeft.alive = false;
                     Score += 1;
 
                 }
                 Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(FollowerShipTopRec))
+                if (FollowerShipsTop.alive && PlayerOneShieldRec.Intersects(FollowerShipTopRec))
                 {
                     FollowerShipsTop.alive = false;
                     Score += 1;
 
                 }
                 Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                if (PlayerOneShieldRec.Intersects(FollowerShipBottomRec))
+                if (FollowerShipsBottom.alive && PlayerOneShieldRec.Intersects(FollowerShipBottomRec))
                 {
                     FollowerShipsBottom.alive = false;
                     Score += 1;
@@ -1946,7 +1946,7 @@ namespace AsteroDefender
                 {
 
                     Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (WaveShotRec.Intersects(PowerUpShotEnemyRec))
+                    if (enemy.alive && WaveShotRec.Intersects(PowerUpShotEnemyRec))
                     {
                         enemy.alive = false;
                         Score += 5;
@@ -1958,7 +1958,7 @@ namespace AsteroDefender
                 {
 
                     Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (WaveShotRec.Intersects(PowerUpShotEnemyRec))
+                    if (enemy.alive && WaveShotRec.Intersects(PowerUpShotEnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1970,7 +1970,7 @@ namespace AsteroDefender
                 {
 
                     Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (WaveShotRec.Intersects(PowerUpShotEnemyRec))
+                    if (enemy.alive && WaveShotRec.Intersects(PowerUpShotEnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1982,7 +1982,7 @@ namespace AsteroDefender
                 {
 
                     Rectangle PowerUpShotEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                    if (WaveShotRec.Intersects(PowerUpShotEnemyRec))
+                    if (enemy.alive && WaveShotRec.Intersects(PowerUpShotEnemyRec))
                     {
                         enemy.alive = false;
                         Score += 1;
@@ -1992,28 +1992,28 @@ namespace AsteroDefender
                     }
                 }
                 Rectangle PowerUpShotFollowerShipsRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                if (WaveShotRec.Intersects(PowerUpShotFollowerShipsRec))
+                if (FollowerShips.alive && WaveShotRec.Intersects(PowerUpShotFollowerShipsRec))
                 {
                     FollowerShips.alive = false;
                     Score += 5;
 
                 }
                 Rectangle PowerUpShotFollowerShipsLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                if (WaveShotRec.Intersects(PowerUpShotFollowerShipsLeftRec))
+                if (FollowerShipsLeft.alive && WaveShotRec.Intersects(PowerUpShotFollowerShipsLeftRec))
                 {
                     FollowerShipsLeft.alive = false;
                     Score += 5;
 
                 }
                 Rectangle PowerUpShotFollowerShipsTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                if (WaveShotRec.Intersects(PowerUpShotFollowerShipsTopRec))
+                if (FollowerShipsTop.alive && WaveShotRec.Intersects(PowerUpShotFollowerShipsTopRec))
                 {
                     FollowerShipsTop.alive = false;
                     Score += 5;
 
                 }
                 Rectangle PowerUpShotFollowerShipsBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                if (WaveShotRec.Intersects(PowerUpShotFollowerShipsBottomRec))
+                if (FollowerShipsBottom.alive && WaveShotRec.Intersects(PowerUpShotFollowerShipsBottomRec))
                 {
                     FollowerShipsBottom.alive = false;
                     Score += 5;
@@ -2039,7 +2039,7 @@ namespace AsteroDefender
                         foreach (GameObject enemy in FastEnemyShip)
                         {
                             Rectangle FastEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                            if (fireball.Intersects(FastEnemyRec))
+                            if (enemy.alive && fireball.Intersects(FastEnemyRec))
                             {
                                 fire.alive = false;
                                 enemy.alive = false;
@@ -2051,7 +2051,7 @@ namespace AsteroDefender
                         foreach (GameObject enemy in BlackEnemyShip)
                         {
                             Rectangle BlackEnemyRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                            if (fireball.Intersects(BlackEnemyRec))
+                            if (enemy.alive && fireball.Intersects(BlackEnemyRec))
                             {
                                 fire.alive = false;
                                 enemy.alive = false;
@@ -2062,7 +2062,7 @@ namespace AsteroDefender
                         foreach (GameObject enemy in BlackEnemyShipLeftSide)
                         {
                             Rectangle BlackEnemyLeftRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                            if (fireball.Intersects(BlackEnemyLeftRec))
+                            if (enemy.alive && fireball.Intersects(BlackEnemyLeftRec))
                             {
                                 fire.alive = false;
                                 enemy.alive = false;
@@ -2073,7 +2073,7 @@ namespace AsteroDefender
                         foreach (GameObject enemy in LotsGreenSlowShip)
                         {
                             Rectangle LotsGreenShipRec = new Rectangle((int)enemy.position.X, (int)enemy.position.Y, enemy.sprite.Width, enemy.sprite.Height);
-                            if (fireball.Intersects(LotsGreenShipRec))
+                            if (enemy.alive && fireball.Intersects(LotsGreenShipRec))
                             {
                                 fire.alive = false;
                                 enemy.alive = false;
@@ -2082,36 +2082,36 @@ namespace AsteroDefender
                             }
                         }
                         Rectangle FollowerShipRec = new Rectangle((int)FollowerShips.position.X, (int)FollowerShips.position.Y, FollowerShips.sprite.Width, FollowerShips.sprite.Height);
-                        if (fireball.Intersects(FollowerShipRec))
+                        if (FollowerShips.alive && fireball.Intersects(FollowerShipRec))
                         {
                             fire.alive = false;
                             FollowerShips.alive = false;
                             Score += 5;
-                            return;
+                            continue;
                         }
                         Rectangle FollowerShipLeftRec = new Rectangle((int)FollowerShipsLeft.position.X, (int)FollowerShipsLeft.position.Y, FollowerShipsLeft.sprite.Width, FollowerShipsLeft.sprite.Height);
-                        if (fireball.Intersects(FollowerShipLeftRec))
+                        if (FollowerShipsLeft.alive && fireball.Intersects(FollowerShipLeftRec))
                         {
                             fire.alive = false;
                             FollowerShipsLeft.alive = false;
                             Score += 5;
-                            return;
+                            continue;
                         }
                         Rectangle FollowerShipTopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);
-                        if (fireball.Intersects(FollowerShipTopRec))
+                        if (FollowerShipsTop.alive && fireball.Intersects(FollowerShipTopRec))
                         {
                             fire.alive = false;
                             FollowerShipsTop.alive = false;
                             Score += 5;
-                            return;
+                            continue;
                         }
                         Rectangle FollowerShipBottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
-                        if (fireball.Intersects(FollowerShipBottomRec))
+                        if (FollowerShipsBottom.alive && fireball.Intersects(FollowerShipBottomRec))
                         {
                             fire.alive = false;
                             FollowerShipsBottom.alive = false;
                             Score += 5;
-                            return;
+                            continue;
                         }
                     }
                 }

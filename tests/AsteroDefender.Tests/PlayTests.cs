@@ -40,6 +40,48 @@ namespace AsteroDefender.Tests
             Assert.Equal(1, run.get<int>("Score"));
         }
 
+        // Wave 1 has no followers yet: fireballs, the wave shot and the shield pass where one would be,
+        // and a fireball that hits a live one leaves the other fireballs flying.
+        [Fact]
+        public void WavesShotsHitOnlyLiveShips()
+        {
+            GameRun.play(liveShips);
+        }
+
+        IEnumerable<int> liveShips(GameRun run)
+        {
+            foreach (int frames in run.startMode(1))
+            {
+                yield return frames;
+            }
+            foreach (GameObject enemy in run.get<GameObject[]>("LotsGreenSlowShip"))
+            {
+                enemy.alive = true;
+                enemy.position = new Vector2(1200, 650);
+                enemy.velocity = Vector2.Zero;
+            }
+            GameObject follower = run.get<GameObject>("FollowerShips");
+            GameObject[] fire = run.get<GameObject[]>("FireBall");
+            GameObject waveShot = run.get<GameObject>("WaveShot");
+            follower.position = new Vector2(300, 300);
+            fire[0].alive = waveShot.alive = run.get<GameObject>("PlayerOneShieldObject").alive = true;
+            fire[0].position = waveShot.position = follower.position;
+            run.get<PlayerShips>("PlayerOneShip").position = follower.position + new Vector2(50, 50);
+            run.set("PlayerOneShieldObjectTimer", 0f);
+            run.set("Score", 0);
+            yield return 0;
+            Assert.Equal(0, run.get<int>("Score"));
+            Assert.True(fire[0].alive);
+            waveShot.alive = run.get<GameObject>("PlayerOneShieldObject").alive = false;
+            follower.alive = fire[1].alive = true;
+            fire[1].position = new Vector2(800, 500);
+            fire[1].velocity = new Vector2(5, 0);
+            yield return 0;
+            Assert.Equal(5, run.get<int>("Score"));
+            Assert.False(fire[0].alive);
+            Assert.Equal(805, fire[1].position.X);
+        }
+
         [Fact]
         public void WavesCollisionCostsShieldAndShieldZeroEndsTheGame()
         {
