@@ -2727,18 +2727,22 @@ namespace AsteroDefender
         }
         public void drawFollowerShip()
         {
+            if (FollowerShips.alive)
                 spriteBatch.Draw(FollowerShips.sprite, FollowerShips.position, null, Color.White, FollowerShips.rotation, FollowerShips.center, 1f, SpriteEffects.None, 0f);
         }
         public void drawFollowerShipLeft()
         {
+            if (FollowerShipsLeft.alive)
                 spriteBatch.Draw(FollowerShipsLeft.sprite, FollowerShipsLeft.position, null, Color.White, FollowerShipsLeft.rotation, FollowerShipsLeft.center, 1f, SpriteEffects.None, 0f);
         }
         public void drawFollowerShipTop()
         {
+            if (FollowerShipsTop.alive)
                 spriteBatch.Draw(FollowerShipsTop.sprite, FollowerShipsTop.position, null, Color.White, FollowerShipsTop.rotation, FollowerShipsTop.center, 1f, SpriteEffects.None, 0f);
         }
         public void drawFollowerShipBottom()
         {
+            if (FollowerShipsBottom.alive)
                 spriteBatch.Draw(FollowerShipsBottom.sprite, FollowerShipsBottom.position, null, Color.White, FollowerShipsBottom.rotation, FollowerShipsBottom.center, 1f, SpriteEffects.None, 0f);
         }
         public void drawFastEnemyShip()

@@ -14,13 +14,14 @@ namespace AsteroDefender.Tests
 {
     // Starts Game1 as Program.Main does, with the pad stand-in, and plays a script in its own loop:
     // the script yields how many frames pass before its next step; when it ends, the game exits.
-    class GameRun : GameComponent
+    class GameRun : DrawableGameComponent
     {
         public Game1 game;
         public VirtualGamePad pad;
         IEnumerator<int> script;
         int wait;
         bool finished;
+        public long sprites;
         List<Action> releases = new List<Action>();
 
         GameRun(Game1 game) : base(game)
@@ -82,6 +83,12 @@ namespace AsteroDefender.Tests
                 return;
             }
             wait = script.Current;
+        }
+
+        // The game draws before its components: this counts the sprites of its last frame.
+        public override void Draw(GameTime gameTime)
+        {
+            sprites = GraphicsDevice.Metrics.SpriteCount;
         }
 
         // Holds a button for three frames; the script waits three more after the release.

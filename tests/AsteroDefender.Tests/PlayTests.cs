@@ -83,6 +83,35 @@ namespace AsteroDefender.Tests
         }
 
         [Fact]
+        public void WavesDrawOnlyLiveFollowers()
+        {
+            GameRun.play(drawnFollowers);
+        }
+
+        IEnumerable<int> drawnFollowers(GameRun run)
+        {
+            foreach (int frames in run.startMode(1))
+            {
+                yield return frames;
+            }
+            foreach (GameObject enemy in run.get<GameObject[]>("LotsGreenSlowShip"))
+            {
+                enemy.alive = true;
+                enemy.position = new Vector2(1200, 650);
+                enemy.velocity = Vector2.Zero;
+            }
+            yield return 0;
+            long sprites = run.sprites;
+            foreach (string name in new[] { "FollowerShips", "FollowerShipsLeft", "FollowerShipsTop", "FollowerShipsBottom" })
+            {
+                run.get<GameObject>(name).alive = true;
+                run.get<GameObject>(name).position = new Vector2(640, 400);
+            }
+            yield return 0;
+            Assert.Equal(sprites + 4, run.sprites);
+        }
+
+        [Fact]
         public void WavesCollisionCostsShieldAndShieldZeroEndsTheGame()
         {
             GameRun.play(collision);
