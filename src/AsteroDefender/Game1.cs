@@ -1554,7 +1554,7 @@ namespace AsteroDefender
             else
             {
                 FollowerShipsBottom.alive = true;
-                FollowerShipsBottom.position = new Vector2(viewportRect.Bottom, (float)random.NextDouble());
+                FollowerShipsBottom.position = new Vector2(viewportRect.Width * (float)random.NextDouble(), viewportRect.Bottom);
                 FollowerShipsBottom.velocity = new Vector2((float)Math.Cos(FollowerShipsBottom.rotation), (float)Math.Sin(FollowerShipsBottom.rotation)) * FollowShipSpeed;
             }
             Rectangle FollowerShipbottomRec = new Rectangle((int)FollowerShipsBottom.position.X, (int)FollowerShipsBottom.position.Y, FollowerShipsBottom.sprite.Width, FollowerShipsBottom.sprite.Height);
@@ -1586,7 +1586,7 @@ namespace AsteroDefender
             else
             {
                 FollowerShipsTop.alive = true;
-                FollowerShipsTop.position = new Vector2(viewportRect.Top, MathHelper.Lerp(viewportRect.Height * MinPodWidth, viewportRect.Height * MaxPodWidth, (float)random.NextDouble()));
+                FollowerShipsTop.position = new Vector2(MathHelper.Lerp(viewportRect.Height * MinPodWidth, viewportRect.Height * MaxPodWidth, (float)random.NextDouble()), viewportRect.Top);
                 FollowerShipsTop.velocity = new Vector2((float)Math.Cos(FollowerShipsTop.rotation), (float)Math.Sin(FollowerShipsTop.rotation)) * FollowShipSpeed;            
             }
             Rectangle FollowerShiptopRec = new Rectangle((int)FollowerShipsTop.position.X, (int)FollowerShipsTop.position.Y, FollowerShipsTop.sprite.Width, FollowerShipsTop.sprite.Height);

@@ -112,6 +112,26 @@ namespace AsteroDefender.Tests
         }
 
         [Fact]
+        public void WavesFollowersRespawnAtTheirOwnEdge()
+        {
+            GameRun.play(followerEdges);
+        }
+
+        IEnumerable<int> followerEdges(GameRun run)
+        {
+            foreach (int frames in run.startMode(1))
+            {
+                yield return frames;
+            }
+            run.set("WaveNumber", 8);
+            run.get<GameObject>("FollowerShipsTop").alive = false;
+            run.get<GameObject>("FollowerShipsBottom").alive = false;
+            yield return 0;
+            Assert.Equal(0, run.get<GameObject>("FollowerShipsTop").position.Y);
+            Assert.Equal(720, run.get<GameObject>("FollowerShipsBottom").position.Y);
+        }
+
+        [Fact]
         public void WavesCollisionCostsShieldAndShieldZeroEndsTheGame()
         {
             GameRun.play(collision);
