@@ -540,7 +540,7 @@ namespace AsteroDefender
 
                     case 5:
                         MaxPodSpeed = -8f;
-                        MinPodSpeed = -60f;
+                        MinPodSpeed = -6f;
                         updateLotsGreenSlowShip();
                         updateBlackEnemyShipLeftSide();
                         updateLargeAsteroid();

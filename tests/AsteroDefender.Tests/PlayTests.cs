@@ -238,6 +238,11 @@ namespace AsteroDefender.Tests
             pod.position = run.get<PlayerShips>("PlayerOneShip").position;
             yield return 0;
             Assert.Equal(pods + 1, run.get<int>("podScore"));
+            run.set("WaveNumber", 5);
+            yield return 0;
+            pod.alive = false;
+            yield return 0;
+            Assert.InRange(pod.velocity.Y, 6f, 8f);
             run.set("PlayerOneShield", 0);
             yield return 0;
             Assert.Equal(0, run.get<int>("WaveNumber"));
