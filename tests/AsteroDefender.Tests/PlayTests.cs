@@ -7,6 +7,19 @@ namespace AsteroDefender.Tests
 {
     public class PlayTests
     {
+        // Keeps every green ship of wave 1 alive and still in the bottom-right corner, out of the way.
+        static GameObject[] holdGreenShips(GameRun run)
+        {
+            GameObject[] green = run.get<GameObject[]>("LotsGreenSlowShip");
+            foreach (GameObject enemy in green)
+            {
+                enemy.alive = true;
+                enemy.position = new Vector2(1200, 650);
+                enemy.velocity = Vector2.Zero;
+            }
+            return green;
+        }
+
         [Fact]
         public void WavesFireballThatHitsScores()
         {
@@ -21,13 +34,7 @@ namespace AsteroDefender.Tests
             }
             Assert.Equal(4, run.get<int>("GameStart"));
             Assert.Equal(SoundState.Playing, run.get<SoundEffectInstance>("GameMusicInstance").State);
-            GameObject[] green = run.get<GameObject[]>("LotsGreenSlowShip");
-            foreach (GameObject enemy in green)
-            {
-                enemy.alive = true;
-                enemy.position = new Vector2(1200, 650);
-                enemy.velocity = Vector2.Zero;
-            }
+            GameObject[] green = holdGreenShips(run);
             green[0].position = new Vector2(400, 160);
             run.get<PlayerShips>("PlayerOneShip").position = new Vector2(150, 180);
             run.set("Score", 0);
@@ -54,12 +61,7 @@ namespace AsteroDefender.Tests
             {
                 yield return frames;
             }
-            foreach (GameObject enemy in run.get<GameObject[]>("LotsGreenSlowShip"))
-            {
-                enemy.alive = true;
-                enemy.position = new Vector2(1200, 650);
-                enemy.velocity = Vector2.Zero;
-            }
+            holdGreenShips(run);
             GameObject follower = run.get<GameObject>("FollowerShips");
             GameObject[] fire = run.get<GameObject[]>("FireBall");
             GameObject waveShot = run.get<GameObject>("WaveShot");
@@ -94,12 +96,7 @@ namespace AsteroDefender.Tests
             {
                 yield return frames;
             }
-            foreach (GameObject enemy in run.get<GameObject[]>("LotsGreenSlowShip"))
-            {
-                enemy.alive = true;
-                enemy.position = new Vector2(1200, 650);
-                enemy.velocity = Vector2.Zero;
-            }
+            holdGreenShips(run);
             yield return 0;
             long sprites = run.sprites;
             foreach (string name in new[] { "FollowerShips", "FollowerShipsLeft", "FollowerShipsTop", "FollowerShipsBottom" })
