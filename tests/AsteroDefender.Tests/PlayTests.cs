@@ -38,6 +38,8 @@ namespace AsteroDefender.Tests
             green[0].position = new Vector2(400, 160);
             run.get<PlayerShips>("PlayerOneShip").position = new Vector2(150, 180);
             run.set("Score", 0);
+            // The first fireball goes out on the first frame, however fast the frames run.
+            run.set("PlayerOneFireBallTimer", run.get<float>("PlayerOneFireBallInterval"));
             run.pad.setAxis(VirtualGamePad.RightX, short.MaxValue);
             for (int i = 0; i < 60 && green[0].position.X == 400; i++)
             {
